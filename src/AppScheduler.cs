@@ -30,9 +30,9 @@ namespace AppScheduler
                 {
                     foreach (var arg in args)
                     {
-                        // Each argument is prefixed with one space and not quoted, so an argument
-                        // containing spaces reaches the child split apart.
-                        myargs = myargs + " " + arg;
+                        // Each argument is prefixed with one space and put in double quotes, so an
+                        // argument containing spaces reaches the child whole.
+                        myargs = myargs + " \"" + arg + "\"";
                     }
 
                     // Start the child process.
