@@ -3,7 +3,7 @@
 cd "$(dirname "$0")/.."
 dir=$(mktemp -d)
 trap 'rm -rf "$dir"' EXIT
-dotnet build src -o "$dir" -v q -nologo >/dev/null && dotnet build stubs/App -o "$dir/App" -v q -nologo >/dev/null || exit 1
+dotnet build src -o "$dir" -v q -nologo && dotnet build stubs/App -o "$dir/App" -v q -nologo || exit 1
 passed=0 failed=0
 check() { if [ "$2" = "$3" ]; then passed=$((passed+1)); else failed=$((failed+1)); printf 'FAIL %s\n--- got:\n%s\n--- want:\n%s\n' "$1" "$2" "$3"; fi; }
 cd "$dir"
