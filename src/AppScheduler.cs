@@ -21,7 +21,8 @@ namespace AppScheduler
                 string p = myApp.GetPath();
                 // That relative path is joined to the current directory. For example, "C:\Work"
                 // gives "C:\Work\App\run.exe".
-                String ExeFileName = Environment.CurrentDirectory+"\\" + p;
+                // With no path from the config, ExeFileName stays null and nothing is started.
+                String ExeFileName = p == null ? null : Environment.CurrentDirectory+"\\" + p;
 
                 Console.WriteLine("FileName:  " + ExeFileName);
 
@@ -98,9 +99,10 @@ namespace AppScheduler
             }
 
 
-            catch
+            catch (Exception e)
             {
-                // Any failure to load or parse the file yields null.
+                // Any failure to load or parse the file is printed and yields null.
+                Console.WriteLine(e.ToString());
                 return null;
             }
         }
@@ -145,8 +147,9 @@ namespace AppScheduler
             }
 
 
-            catch
+            catch (Exception e)
             {
+                Console.WriteLine(e.ToString());
                 return null;
             }
         }
