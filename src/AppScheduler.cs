@@ -41,7 +41,7 @@ namespace AppScheduler
                     pi.CreateNoWindow = true;
                     // CreateNoWindow only takes effect when the shell is not used.
                     pi.UseShellExecute = false;
-                    Process p2 = Process.Start(pi);
+                    Process.Start(pi);
 
 
 
