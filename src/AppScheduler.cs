@@ -18,11 +18,11 @@ namespace AppScheduler
                 AppScheduler myApp = new AppScheduler();
 
 
-                string p = myApp.GetPath();
+                string relativePath = myApp.GetPath();
                 // That relative path is joined to the current directory. For example, "C:\Work"
                 // gives "C:\Work\App\run.exe".
                 // With no path from the config, ExeFileName stays null and nothing is started.
-                String ExeFileName = p == null ? null : Environment.CurrentDirectory+"\\" + p;
+                String ExeFileName = relativePath == null ? null : Environment.CurrentDirectory+"\\" + relativePath;
 
                 Console.WriteLine("FileName:  " + ExeFileName);
 
